@@ -582,7 +582,7 @@ public class Game : MonoBehaviour {
 	public void ShowResumeGameScreen(bool show) {
 		StartCoroutine (CommonFunction.PlayAnimations (pauseScreenAnimations, delegate {
 			pauseScreen.SetActive(false);
-		}, inReverse: false));
+		}));
 	}
 
 	public void ShowMainMenu() {
@@ -1219,7 +1219,7 @@ public class Game : MonoBehaviour {
 		}
 
 		menuCanvas.gameObject.SetActive (true);
-		winFailMenu.showRandomMenu (success: success);
+		winFailMenu.showRandomMenu (wonLevel: success);
 
 		mLevelOver = true;
 
@@ -1314,7 +1314,7 @@ public class Game : MonoBehaviour {
 
 		yield return new WaitForSeconds (heartPloppDelay);
 
-		yield return healthPanel.HeartCountChangedCoroutine(mNumLifes, animate: true);
+		yield return healthPanel.HeartCountChangedCoroutine(mNumLifes, dontDisableDarkenLayer: true);
 
 		DisablePauseFunction(true);
 
@@ -1328,7 +1328,7 @@ public class Game : MonoBehaviour {
 
 			rewardedVideo.SetActive(true);
 			// The next offer is pushed back by the pacing interval in real time, counted from now.
-			msOfferNextRewardAfter = Time.realtimeSinceStartup + RewardConstants.rewardPacing;
+			msOfferNextRewardAfter = Time.realtimeSinceStartup + (float)RewardConstants.rewardPacing;
 		}
 		else {
 			yield return FinalGameOverCoroutine();
@@ -1342,7 +1342,7 @@ public class Game : MonoBehaviour {
 		yield return new WaitForSeconds(heartPloppDelay);
 
 		if (swipeState == SwipeState.SWIPEPOSSIBLE) {
-			yield return healthPanel.HeartCountChangedCoroutine(mNumLifes, animate: false);
+			yield return healthPanel.HeartCountChangedCoroutine(mNumLifes, dontDisableDarkenLayer: false);
 
 			yield return ActionScreenAndStartCouroutine();
 		}

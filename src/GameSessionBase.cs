@@ -22,8 +22,8 @@ public abstract class GameSessionBase : MonoBehaviour
     public static readonly int hoursUntilFirstPrompt = 48;
     public static readonly int hoursBetweenPrompt = 8;
 
-    // reporter url
-    public static readonly string baseReportingUrl = "https://api.solvador.com/";
+    // reporter url; the environment variable REPORTING_URL points it at another server
+    public static readonly string baseReportingUrl = Environment.GetEnvironmentVariable("REPORTING_URL") ?? "https://api.solvador.com/";
     public static readonly string baseReportingUrlHttps = "https://api.solvador.com/";
 
     public static readonly string sessionReportingUrl = baseReportingUrl + "session";

@@ -44,7 +44,7 @@ public class HealthPanel : MonoBehaviour
 			yield return Game.Instance.ShowDarkenLayerCoroutine(darkenLayerTint, Game.Instance.darkenLayerBlendTime, Game.Instance.darkenLayerBlendIntensity);
 
 			// In other swipe states only the pause and resume happen, without any heart animation.
-			if(Game.Instance.swipeState == SwipeState.MENU || Game.Instance.swipeState == SwipeState.DISABLED)
+			if(Game.Instance.swipeState == Game.SwipeState.SWIPEPOSSIBLE || Game.Instance.swipeState == Game.SwipeState.DISABLED)
 			{
 				// numLifes must be a valid child index of hearts, or GetChild throws.
 				Transform child = hearts.transform.GetChild(numLifes);

@@ -1,13 +1,10 @@
-using MaterialUI;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Experimental.Director;
 using UnityEngine.SceneManagement;
 using UnityEngine.Serialization;
 using UnityEngine.UI;
-using uScript;
 
 /// <summary>
 /// Runs in the editor too, so each lifecycle method first checks Application.isPlaying before

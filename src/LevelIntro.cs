@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using UnityEngine.Experimental.Director;
 
 public class LevelIntro : MonoBehaviour 
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using Fyber.LitJson;
 
 /// <summary>
 /// uScriptAct_WaterFlow.cs

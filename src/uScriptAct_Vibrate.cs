@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using UnityEngine;
 using DG.Tweening;
-using Fyber.LitJson;
 
 /// <summary>
 /// uScriptAct_Vibrate.cs

@@ -1,0 +1,9 @@
+/// <summary>
+/// What ButtonFunctions.ButtonReleased saw this frame.
+/// </summary>
+public enum ButtonStates
+{
+	NOTHING,
+	PRESSED,
+	RELEASED
+}

@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Starts each test on a fresh engine and data folder, with the reporting server stand-in.</summary>
+public static class TestHost
+{
+	public static readonly ReportingServer Server = new ReportingServer();
+
+	static TestHost()
+	{
+		Environment.SetEnvironmentVariable("REPORTING_URL", Server.Url);
+	}
+
+	/// <summary>A fresh engine and an empty data folder.</summary>
+	public static string Fresh()
+	{
+		Engine.Reset();
+		Engine.LogWriter = null;
+		string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+		Application.persistentDataPath = data;
+		return data;
+	}
+
+	/// <summary>Starts the host's game from the boot scene, as the player does.</summary>
+	public static void Boot(string data = null)
+	{
+		if (data == null)
+			data = Fresh();
+		else
+		{
+			Engine.Reset();
+			Engine.LogWriter = null;
+			Application.persistentDataPath = data;
+		}
+		Program.Start(data, 1, Server);
+	}
+
+	/// <summary>Runs frames until the condition holds; fails after the given seconds.</summary>
+	public static void RunUntil(Func<bool> condition, float seconds = 30)
+	{
+		for (int i = 0; i < seconds * 60; i++)
+		{
+			if (condition())
+				return;
+			Engine.Step();
+		}
+		Assert.Fail("condition not reached in " + seconds + " s; log tail:\n" + string.Join("\n", Engine.LogLines.Skip(Math.Max(0, Engine.LogLines.Count - 30))));
+	}
+
+	public static void Click(string name)
+	{
+		Button button = Engine.Objects.Where(go => go.name == name && go.activeInHierarchy).Select(go => go.GetComponent<Button>()).First(b => b != null);
+		Engine.Step(() => button.onClick.Invoke());
+	}
+
+	public static GameObject Find(string name) { return Engine.Objects.FirstOrDefault(go => go.name == name); }
+}
