@@ -132,16 +132,16 @@ public static class Scenes
 	{
 		Obj("SoundManager").AddComponent<SoundManager>();
 		Camera sceneCamera = Cam("SceneCamera", true);
-		GameObject starter = Obj("GameStart");
-		GameStart start = starter.AddComponent<GameStart>();
-		starter.AddComponent<ContextHolder>();
+		// GameStart sits on the menu it shows, so the menu goes with it when the game has loaded.
+		GameObject menu = UI("MainMenu");
+		GameStart start = menu.AddComponent<GameStart>();
+		menu.AddComponent<ContextHolder>();
+		start.mainMenu = menu;
 		start.sceneCamera = sceneCamera;
 		start.buttonPressSound = Clip("button-press", 0.1f);
 		start.buttonReleaseSound = Clip("button-release", 0.1f);
 		start.transitionP1Sound = Clip("transition-1", 0.6f);
 
-		GameObject menu = UI("MainMenu");
-		start.mainMenu = menu;
 		start.mainMenuAnimations = new List<AnimationProperties> { AnimProps(UI("MenuSlide", menu.transform), "MenuOut", 0.5f) };
 		Label("Title", menu.transform, "TAP TAP");
 		GameObject play = Btn("Play", menu.transform, start.ButtonDown, start.ButtonUP, start.StartGame).gameObject;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -22,6 +23,7 @@ public static class TestHost
 	{
 		Engine.Reset();
 		Engine.LogWriter = null;
+		NewProcess();
 		string data = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
 		Application.persistentDataPath = data;
 		return data;
@@ -36,9 +38,26 @@ public static class TestHost
 		{
 			Engine.Reset();
 			Engine.LogWriter = null;
+			NewProcess();
 			Application.persistentDataPath = data;
 		}
 		Program.Start(data, 1, Server);
+	}
+
+	// A started program begins with the game's statics at their initial values; in this one test
+	// process they carry over, so each test clears those that a run reads before setting them.
+	static void NewProcess()
+	{
+		Trollpants.CloudOnce.CloudVariables.HighScore = 0;
+		Trollpants.CloudOnce.CloudVariables.HighScoreSubmitted = 0;
+		SetStatic(typeof(Game), "msGameContext", null);
+		SetStatic(typeof(Game), "msMutedState", -1);
+		SetStatic(typeof(Game), "msOfferNextRewardAfter", 0f);
+	}
+
+	public static void SetStatic(Type type, string field, object value)
+	{
+		type.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
 	}
 
 	/// <summary>Runs frames until the condition holds; fails after the given seconds.</summary>
