@@ -5,7 +5,8 @@
 //   click NAME  click the active button NAME     pause      the application loses the foreground
 //   resume      the application comes back       look       print the screen: active texts, images, buttons
 //   quit        end the run (end of input does too)
-// Options: --data DIR (persistentDataPath; default ~/.tap-game), --seed N (Random seed).
+// Options: --data DIR (persistentDataPath; default ~/.tap-game), --seed N (Random seed), --level NAME
+// (open the game scene with that level in it, as a level is tested: the game plays it again and again).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -28,6 +29,7 @@ public static class Program
 		{
 			if (args[i] == "--data") data = args[i + 1];
 			else if (args[i] == "--seed") seed = int.Parse(args[i + 1], CultureInfo.InvariantCulture);
+			else if (args[i] == "--level") Scenes.TestLevel = args[i + 1];
 		}
 		using (ReportingServer server = new ReportingServer())
 		{
@@ -55,7 +57,7 @@ public static class Program
 		Application.persistentDataPath = data;
 		UnityEngine.Random.InitState(seed);
 		Scenes.Register();
-		Engine.LoadFirstScene(Scenes.Boot);
+		Engine.LoadFirstScene(Scenes.TestLevel != null ? Game.kEditorTestSceneName : Scenes.Boot);
 	}
 
 	public static void Command(string line)
@@ -68,8 +70,9 @@ public static class Program
 				Engine.Run(float.Parse(arg, CultureInfo.InvariantCulture));
 				break;
 			case "tap":
-				Engine.Step(() => { Touch(TouchPhase.Began, 540); Game.Instance?.OnActionSurfacePointerDown(); });
-				Engine.Step(() => { Touch(TouchPhase.Ended, 540); Game.Instance?.OnActionSurfacePointerUp(); });
+				bool surface = Game.Instance != null && !Scenes.Overlays.Any(o => o != null && o.activeInHierarchy);
+				Engine.Step(() => { Touch(TouchPhase.Began, 540); if (surface) Game.Instance.OnActionSurfacePointerDown(); });
+				Engine.Step(() => { Touch(TouchPhase.Ended, 540); if (surface) Game.Instance.OnActionSurfacePointerUp(); });
 				break;
 			case "swipe":
 				Engine.Step(() => Touch(TouchPhase.Began, 900));

@@ -14,6 +14,12 @@ public static class Scenes
 {
 	public const string Boot = "Boot";
 
+	/// <summary>A level placed in the game scene, as when a level scene is opened for testing; null for none.</summary>
+	public static string TestLevel;
+
+	/// <summary>The screens that cover the game's action surface, so a tap there does not reach it.</summary>
+	public static List<GameObject> Overlays = new List<GameObject>();
+
 	public static void Register()
 	{
 		Engine.RegisterScene(Boot, BuildBoot);
@@ -372,7 +378,11 @@ public static class Scenes
 		texSkin.scale = 2;
 		texSkin.pauseButton = Svg("pause-square");
 
+		Overlays = new List<GameObject> { game.pauseScreen, game.countdownObject, game.gameOverScreen, game.rewardedVideo, game.earnedLife };
 		levels.levels = Levels.All();
 		game.levelIntro = new List<LevelIntro> { Levels.Intro() };
+		Level testLevel = levels.levels.Find(l => l.levelName == TestLevel);
+		if (testLevel != null)
+			Object.Instantiate(testLevel);
 	}
 }
