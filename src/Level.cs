@@ -312,14 +312,14 @@ public class Level : MonoBehaviour
 
 	public void StopGameTimer()
 	{
-		// The loop stops counting but keeps lastTime, so on resume the whole gap since the last
-		// counted frame is added at once unless lastTime is moved.
+		// The loop stops counting; resuming counts on from the moment of the resume.
 		isTimeLimited = false;
 	}
 
 	public void ResumeGameTimer()
 	{
 		isTimeLimited = true;
+		lastTime = Time.time;
 	}
 
 	/// <summary>

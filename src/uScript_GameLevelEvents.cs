@@ -73,7 +73,7 @@ public class uScript_GameLevelEvents : uScriptEvent
       }
 
 	  // Tick fires before this check, so graphs still update while touches are blocked.
-	  if (isTouchHandlingActive && mTouchHandlingBlockTime <= 0.0f && InputHandler.GetActionKeyDown(mLevel.actionKey) && TouchDown != null)
+	  if (touchActive && isTouchHandlingActive && mTouchHandlingBlockTime <= 0.0f && InputHandler.GetActionKeyDown(mLevel.actionKey) && TouchDown != null)
       {
         TouchDown(this, new EventArgs());
       }
