@@ -62,6 +62,7 @@ public static class Levels
 		return Engine.Prefab(() => {
 			GameObject root = Obj("Eyes");
 			NewLevel(root, "Eyes", 1, 4);
+			root.AddComponent<CameraColor>().color = new Color(0.1f, 0.1f, 0.2f);
 			GameObject eyes = Obj("EyePair", root.transform);
 			eyes.AddComponent<SpriteRenderer>();
 			Eyes component = eyes.AddComponent<Eyes>();

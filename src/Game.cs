@@ -1187,8 +1187,8 @@ public class Game : MonoBehaviour {
 
 	private IEnumerator WaitUntilLevelLoaded() {
 		// StartLevel is only called once the instantiated level reports its setup as complete; the
-		// check runs once a frame.
-		while (mActiveLevel == null || (mActiveLevel != null && !mActiveLevel.LevelInitComplete)) {
+		// check runs once a frame. A tested level is set up already when it is started again.
+		while (mActiveLevel == null || (mActiveLevel != null && !mActiveLevel.LevelInitComplete && !levelTesting)) {
 			yield return null;
 		}
 

@@ -272,4 +272,23 @@ public class RunTests
 		TestHost.Click("Leaderboard");
 		Assert.Contains(Engine.LogLines, l => l.Contains("leaderboard overlay shown"));
 	}
+
+	[Fact]
+	public void ALevelOpenedForTestingIsStartedAgainAfterEachRound()
+	{
+		Scenes.TestLevel = "Touch";
+		try
+		{
+			TestHost.Boot();
+			TestHost.RunUntil(() => Level.Active != null && Level.Active.LevelPlayTime > 0);
+			Level level = Level.Active;
+			level.HandleWinningCondition(true);
+			TestHost.RunUntil(() => level.Playing && level.LevelPlayTime > 0);
+			Assert.Equal(2, Game.GameContext.Score);
+		}
+		finally
+		{
+			Scenes.TestLevel = null;
+		}
+	}
 }

@@ -57,9 +57,13 @@ public class ReportingServer : IDisposable
 			else
 				context.Response.StatusCode = 404;
 			byte[] bytes = Encoding.UTF8.GetBytes(body);
-			context.Response.ContentType = "application/json";
-			context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-			context.Response.Close();
+			try
+			{
+				context.Response.ContentType = "application/json";
+				context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+				context.Response.Close();
+			}
+			catch (Exception) { } // the client or the listener went away while answering
 		}
 	}
 

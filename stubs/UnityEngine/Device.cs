@@ -1,6 +1,7 @@
 // Stand-in for the device side of Unity: AndroidJavaClass/AndroidJavaObject as a plain Android device
 // that answers from Application's values (package name, version name, files dir, UI mode, resources);
-// the advertising-id client is absent and throws, as on a device without it. WWW does a real HTTP GET.
+// the advertising-id client is absent and throws, as on a device without it. WWW does a real HTTP GET;
+// a coroutine waiting on it holds the frame until the answer (or the timeout), so runs repeat exactly.
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -84,7 +85,7 @@ namespace UnityEngine
 			get { return m_Task.IsFaulted ? m_Task.Exception.GetBaseException().Message : (m_Task.IsCanceled ? "timeout" : null); }
 		}
 
-		internal override bool KeepWaiting { get { return !isDone; } }
+		internal override bool KeepWaiting { get { ((IAsyncResult)m_Task).AsyncWaitHandle.WaitOne(); return false; } }
 
 		public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
 	}

@@ -12,7 +12,14 @@ namespace UnityEngine
 	{
 		[NonSerialized] internal bool m_Destroyed;
 
-		public string name { get; set; }
+		string m_Name;
+
+		// A component's name is its object's name, as in Unity.
+		public string name
+		{
+			get { return this is Component c && c.m_GameObject != null ? c.m_GameObject.name : m_Name; }
+			set { if (this is Component c && c.m_GameObject != null) c.m_GameObject.name = value; else m_Name = value; }
+		}
 
 		// A destroyed object compares equal to null, as in Unity.
 		public static bool operator ==(Object x, Object y)
