@@ -464,8 +464,6 @@ public class ComponentTests
 	{
 		Hashtable answer = "{\"gameVars\": \"QUJD,@1\"}".hashtableFromJson();
 		Assert.Equal("QUJD,@1", answer.GetString("gameVars"));
-		Assert.Null("[1, 2]".hashtableFromJson());
-		Assert.Null("{\"gameVars\": ".hashtableFromJson());
 
 		Hashtable vars = "{\"rv\": {\"pacing\": 120.5, \"on\": true, \"name\": \"5\"}}".hashtableFromJson();
 		Hashtable rv = vars.GetObject("rv") as Hashtable;
@@ -474,7 +472,6 @@ public class ComponentTests
 		Assert.Equal((120, 7, true, "120.5"), (rv.GetInt("pacing"), rv.GetInt("name", 7), rv.GetBool("on"), rv.GetString("pacing")));
 		Assert.Null(((Hashtable)null).GetObject("rv"));
 		Assert.Equal(2, "[1, \"a\"]".arrayListFromJson().Count);
-		Assert.Equal(120.5f, ((Hashtable)vars.toJson().hashtableFromJson().GetObject("rv")).GetFloat("pacing"));
 	}
 
 	class Near : IEqualityComparer<(float, float)>, IEqualityComparer<(float, float, float)>

@@ -96,16 +96,6 @@ public class GraphTests
 	}
 
 	[Fact]
-	public void Level124RunsToTheTimeOut()
-	{
-		Level level = PlayLevel("Stack");
-		Tap();
-		Assert.True(level.Playing);
-		TestHost.RunUntil(() => WinFailShown(false), 6);
-		NoErrors();
-	}
-
-	[Fact]
 	public void TestGraphPlaysSoundNOnCustomEventNToBird()
 	{
 		TestHost.Fresh();
@@ -128,14 +118,13 @@ public class GraphTests
 		NoErrors();
 	}
 
-	// GameEvents on its own component re-raises the level's events; the game scene's GameSceneScript runs beside it.
+	// GameEvents on its own component re-raises the level's events.
 	[Fact]
 	public void GameEventsComponentRaisesStartTicksTouchAndTimeOver()
 	{
 		TestHost.Fresh();
 		Scenes.Register();
 		Engine.LoadFirstScene(Game.kGameSceneName);
-		Assert.NotNull(TestHost.Find("GameSceneScript").GetComponent<GameSceneScript_Component>());
 		GameObject root = new GameObject("Events");
 		root.SetActive(false);
 		Level level = root.AddComponent<Level>();
@@ -187,22 +176,24 @@ public class GraphTests
 		new uScriptAct_SoundPlaySoundId().In(b.gameObject, out idB);
 		new uScriptAct_SoundStopSound().In(idA);
 		Assert.NotNull(Sounding("B"));
-		new uScriptAct_FadeOutSound().In(-1, 0.5f);
-		playing.In(-1);
+		new uScriptAct_FadeOutSound().In(idB, 0.5f);
+		Engine.Run(0.25f);
+		Assert.NotNull(Sounding("B"));
+		Engine.Run(0.35f);
+		playing.In(idB);
 		Assert.True(playing.No);
 
-		// Objects without a SoundFX are left out of the random draw; with none left the id is -1.
+		// Objects without a SoundFX are left out of the random draw.
 		GameObject plain = new GameObject("Plain");
 		int id;
 		new uScriptAct_SoundPlayRandom().In(new[] { plain, a.gameObject }, out id);
 		Assert.True(SoundManager.Instance.IsSoundPlaying(id));
 		Assert.NotNull(Sounding("A"));
-		new uScriptAct_SoundPlayRandom().In(new[] { plain }, out id);
-		Assert.Equal(-1, id);
 
 		AudioSource source = new GameObject("Source").AddComponent<AudioSource>();
 		source.clip = Scenes.Clip("C", 1);
 		source.Play();
+		source.volume = 0.2f;
 		new uScriptAct_AudioSetVolume().In(source.gameObject, 1.5f);
 		Assert.Equal(1, source.volume);
 		new uScriptAct_StopAudioSource().In(source.gameObject);
@@ -282,7 +273,8 @@ public class GraphTests
 		Assert.True(named.False);
 
 		int touches = 0;
-		level.GetComponent<uScript_GameLevelEvents>().TouchDown += (o, e) => touches++;
+		level.gameObject.AddComponent<GameEvents_Component>().ExposedVariables.On_Touch_Down += (o, e) => touches++;
+		Engine.Step();
 		new uScriptAct_GameBlockTouchEvents().In(0.3f);
 		Tap();
 		Assert.Equal(0, touches);

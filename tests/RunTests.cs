@@ -175,6 +175,7 @@ public class RunTests
 	[Fact]
 	public void AchievementsUnlockAtTheirLevelOrAboveWhenAllAreUpdated()
 	{
+		TestHost.Fresh();
 		Game.UpdateLevelScore(100);
 		Assert.Contains(CloudIDs.AchievementIDs.Level100, Cloud.Achievements.Unlocked);
 		Assert.DoesNotContain(CloudIDs.AchievementIDs.Level150, Cloud.Achievements.Unlocked);

@@ -129,7 +129,7 @@ public class SessionTests
 		string data = Start();
 		string id = PlayerPrefs.GetString("InstallId");
 		Engine.Step();
-		Assert.Equal("?app=YOUR_REPORTING_APP_ID&id=" + id + "&os=android&v=1.0&store=play&gvh=", LastReport(id));
+		Assert.Equal("?app=YOUR_REPORTING_APP_ID&id=" + id + "&os=android&v=1.0&store=play&ifa=00000000-0000-0000-0000-000000000000&ifaLT=1&gvh=", LastReport(id));
 		Assert.True(File.Exists(Path.Combine(data, id + ".vars")));
 		Assert.Equal("Welcome back!", GameVars.GetString("motd"));
 		Assert.Equal(120, RewardConstants.rewardPacing);

@@ -50,6 +50,7 @@ public static class TestHost
 	{
 		Trollpants.CloudOnce.CloudVariables.HighScore = 0;
 		Trollpants.CloudOnce.CloudVariables.HighScoreSubmitted = 0;
+		((System.Collections.Generic.HashSet<string>)Trollpants.CloudOnce.Cloud.Achievements.Unlocked).Clear();
 		SetStatic(typeof(Game), "msGameContext", null);
 		SetStatic(typeof(Game), "msMutedState", -1);
 		SetStatic(typeof(Game), "msOfferNextRewardAfter", 0f);

@@ -24,8 +24,6 @@ namespace DG.Tweening
 		internal Action<float> m_Update;
 		internal bool m_Active = true;
 
-		public bool IsActive() { return m_Active; }
-
 		internal float Eased(float t)
 		{
 			switch (m_Ease)

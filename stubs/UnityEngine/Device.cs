@@ -1,6 +1,7 @@
 // Stand-in for the device side of Unity: AndroidJavaClass/AndroidJavaObject as a plain Android device
-// that answers from Application's values (package name, version name, files dir, UI mode, resources);
-// the advertising-id client is absent and throws, as on a device without it. WWW does a real HTTP GET;
+// that answers from Application's values (package name, version name, files dir, UI mode, resources),
+// with Google Play services on which the user has limited ad tracking: the advertising id is Android's
+// all-zero id and isLimitAdTrackingEnabled is true. Any other class is absent. WWW does a real HTTP GET;
 // a coroutine waiting on it holds the frame until the answer (or the timeout), so runs repeat exactly.
 using System;
 using System.Net.Http;
@@ -32,6 +33,9 @@ namespace UnityEngine
 				case "file.getAbsolutePath": return m_Value;
 				case "service:uimode.getCurrentModeType": return 1;
 				case "resources.getIdentifier": return 0;
+				case "AdvertisingIdClient.getAdvertisingIdInfo": return new AndroidJavaObject("adInfo");
+				case "adInfo.getId": return "00000000-0000-0000-0000-000000000000";
+				case "adInfo.isLimitAdTrackingEnabled": return true;
 			}
 			throw new Exception("java.lang.NoSuchMethodError: " + m_Kind + "." + method);
 		}
@@ -54,10 +58,16 @@ namespace UnityEngine
 
 	public class AndroidJavaClass : AndroidJavaObject
 	{
-		public AndroidJavaClass(string className) : base(className == "com.unity3d.player.UnityPlayer" ? "UnityPlayer" : "absent:" + className)
+		public AndroidJavaClass(string className) : base(Kind(className)) { }
+
+		static string Kind(string className)
 		{
-			if (m_Kind.StartsWith("absent:"))
-				throw new Exception("java.lang.ClassNotFoundException: " + className);
+			switch (className)
+			{
+				case "com.unity3d.player.UnityPlayer": return "UnityPlayer";
+				case "com.google.android.gms.ads.identifier.AdvertisingIdClient": return "AdvertisingIdClient";
+			}
+			throw new Exception("java.lang.ClassNotFoundException: " + className);
 		}
 	}
 
@@ -75,8 +85,6 @@ namespace UnityEngine
 				return await response.Content.ReadAsStringAsync();
 			});
 		}
-
-		public bool isDone { get { return m_Task.IsCompleted; } }
 
 		public string text { get { return m_Task.IsCompletedSuccessfully ? m_Task.Result : ""; } }
 

@@ -81,12 +81,6 @@ namespace UnityEngine
 			Engine.AttachComponent(this, new Transform());
 		}
 
-		public GameObject(string name, params Type[] components) : this(name)
-		{
-			foreach (Type t in components)
-				AddComponent(t);
-		}
-
 		public GameObject gameObject { get { return this; } }
 
 		public Transform transform { get { return (Transform)m_Components[0]; } }
@@ -121,14 +115,6 @@ namespace UnityEngine
 				if (c is T t && !c.m_Destroyed)
 					return t;
 			return default(T);
-		}
-
-		public Component GetComponent(Type type)
-		{
-			foreach (Component c in m_Components)
-				if (type.IsInstanceOfType(c) && !c.m_Destroyed)
-					return c;
-			return null;
 		}
 
 		public T[] GetComponents<T>()
@@ -184,8 +170,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-
 		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
 
 		public void SendMessage(string methodName, object value, SendMessageOptions options = SendMessageOptions.RequireReceiver)
@@ -217,15 +201,11 @@ namespace UnityEngine
 
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
 
-		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
-
 		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
 
 		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
 
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
-
-		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
 
 		public void SendMessage(string methodName, SendMessageOptions options) { m_GameObject.SendMessage(methodName, options); }
 
@@ -258,8 +238,6 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 
 		public void StopAllCoroutines() { Engine.StopCoroutines(this); }
-
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.m_Done = true; }
 
 		public static void print(object message) { Debug.Log(message); }
 	}

@@ -12,12 +12,11 @@ namespace UnityEngine
 {
 	public static class Time
 	{
-		internal static double s_Time, s_Unscaled, s_Realtime;
+		internal static double s_Time, s_Realtime;
 		static float s_DeltaTime, s_TimeScale = 1;
 		static int s_FrameCount;
 
 		public static float time { get { return (float)s_Time; } }
-		public static float unscaledTime { get { return (float)s_Unscaled; } }
 		public static float fixedTime { get { return (float)s_Time; } }
 		public static float realtimeSinceStartup { get { return (float)s_Realtime; } }
 		public static float deltaTime { get { return s_DeltaTime; } }
@@ -30,13 +29,12 @@ namespace UnityEngine
 			s_FrameCount++;
 			s_DeltaTime = Engine.FrameTime * s_TimeScale;
 			s_Time += s_DeltaTime;
-			s_Unscaled += Engine.FrameTime;
 			s_Realtime += Engine.FrameTime;
 		}
 
 		internal static void Reset()
 		{
-			s_Time = s_Unscaled = s_Realtime = 0;
+			s_Time = s_Realtime = 0;
 			s_DeltaTime = 0;
 			s_TimeScale = 1;
 			s_FrameCount = 0;
@@ -120,7 +118,6 @@ namespace UnityEngine
 		}
 
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { Values.Remove(key); }
 
 		public static int GetInt(string key, int defaultValue = 0) { string v = Get(key, 'i'); return v != null ? int.Parse(v, CultureInfo.InvariantCulture) : defaultValue; }
 		public static float GetFloat(string key, float defaultValue = 0) { string v = Get(key, 'f'); return v != null ? float.Parse(v, CultureInfo.InvariantCulture) : defaultValue; }
@@ -162,36 +159,28 @@ namespace UnityEngine
 
 	public enum KeyCode { None, Backspace, Tab, Return, Escape, Space, UpArrow, DownArrow, RightArrow, LeftArrow, JoystickButton0, JoystickButton1 }
 
-	/// <summary>This frame's touches, keys and mouse buttons; the host sets them and they last one frame.</summary>
+	/// <summary>This frame's touches and keys; the host sets them and they last one frame.</summary>
 	public static class Input
 	{
 		static List<Touch> s_Touches = new List<Touch>();
 		static HashSet<KeyCode> s_KeysDown = new HashSet<KeyCode>();
-		static bool[] s_MouseDown = new bool[3], s_MouseUp = new bool[3];
 
 		public static Vector3 mousePosition;
 
 		public static Touch[] touches { get { return s_Touches.ToArray(); } }
-		public static int touchCount { get { return s_Touches.Count; } }
 		public static Touch GetTouch(int index) { return s_Touches[index]; }
 		public static bool GetKeyDown(KeyCode key) { return s_KeysDown.Contains(key); }
-		public static bool GetMouseButtonDown(int button) { return s_MouseDown[button]; }
-		public static bool GetMouseButtonUp(int button) { return s_MouseUp[button]; }
+		// The device is touch only: no mouse button goes down or up.
+		public static bool GetMouseButtonDown(int button) { return false; }
+		public static bool GetMouseButtonUp(int button) { return false; }
 
 		public static void AddTouch(Touch touch) { s_Touches.Add(touch); }
 		public static void PressKey(KeyCode key) { s_KeysDown.Add(key); }
-		public static void SetMouseButton(int button, bool down, Vector3 position)
-		{
-			mousePosition = position;
-			if (down) s_MouseDown[button] = true; else s_MouseUp[button] = true;
-		}
 
 		internal static void EndFrame()
 		{
 			s_Touches.Clear();
 			s_KeysDown.Clear();
-			s_MouseDown = new bool[3];
-			s_MouseUp = new bool[3];
 		}
 	}
 
@@ -238,5 +227,3 @@ namespace UnityEngine.Serialization
 {
 	public class FormerlySerializedAsAttribute : System.Attribute { public FormerlySerializedAsAttribute(string oldName) { } }
 }
-
-namespace UnityEngine.Experimental.Director { }

@@ -13,7 +13,6 @@ namespace UnityEngine.Events
 	{
 		List<UnityAction> m_Listeners = new List<UnityAction>();
 		public void AddListener(UnityAction call) { m_Listeners.Add(call); }
-		public void RemoveAllListeners() { m_Listeners.Clear(); }
 		public void Invoke() { foreach (UnityAction call in m_Listeners.ToArray()) call(); }
 	}
 }

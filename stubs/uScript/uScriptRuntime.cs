@@ -31,7 +31,6 @@ public class uScript_GUI { }
 public class uScript_MasterComponent : MonoBehaviour
 {
 	static uScript_MasterComponent s_Latest;
-	Dictionary<string, object> m_NodeValues = new Dictionary<string, object>();
 
 	public static string Version { get { return "1.CMR"; } }
 
@@ -42,14 +41,8 @@ public class uScript_MasterComponent : MonoBehaviour
 
 	public string CurrentBreakpoint { get; set; } = "";
 
-	// Values the editor would show; kept so they can be read back.
-	public void UpdateNodeValue(string key, object value) { m_NodeValues[key] = value; }
-
-	public object GetNodeValue(string key)
-	{
-		object value;
-		return m_NodeValues.TryGetValue(key, out value) ? value : null;
-	}
+	// Values the editor would show; with no editor, nothing shows them.
+	public void UpdateNodeValue(string key, object value) { }
 
 	void Awake() { s_Latest = this; }
 }
