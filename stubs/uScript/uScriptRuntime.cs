@@ -129,7 +129,6 @@ public class uScriptAct_SetBool : uScriptLogic
 	public void False(out bool Target) { m_Value = false; Target = false; }
 	public bool Out { get { return true; } }
 	public bool SetTrue { get { return m_Value; } }
-	public bool SetFalse { get { return !m_Value; } }
 }
 
 public class uScriptCon_CompareBool : uScriptLogic
