@@ -136,19 +136,11 @@ public class ComponentTests
 
 	static void Started(Level level) { TestHost.RunUntil(() => level.Playing && level.LevelPlayTime > 0, 15); }
 
-	static void Tap()
-	{
-		Engine.Step(() => Game.Instance.OnActionSurfacePointerDown());
-		Engine.Step(() => Game.Instance.OnActionSurfacePointerUp());
-	}
-
-	static bool Shown(string menu) { return Engine.Objects.Any(go => go.activeInHierarchy && go.name.StartsWith(menu)); }
-
 	/// <summary>Runs until the win or fail menu shows; true for a win.</summary>
 	static bool Outcome()
 	{
-		TestHost.RunUntil(() => Shown("Win") || Shown("Fail"), 5);
-		return Shown("Win");
+		TestHost.RunUntil(() => TestHost.Shown("Win") || TestHost.Shown("Fail"), 5);
+		return TestHost.Shown("Win");
 	}
 
 	/// <summary>Boots the game with only the named host level in its list and plays the first round.</summary>
@@ -160,13 +152,7 @@ public class ComponentTests
 		TestHost.RunUntil(() => Game.Instance != null);
 		List<Level> levels = Game.Instance.GetComponent<GameLevels>().levels;
 		levels.RemoveAll(l => l.levelName != name);
-		return NextLevel(null);
-	}
-
-	static Level NextLevel(Level previous)
-	{
-		TestHost.RunUntil(() => Level.Active != null && Level.Active != previous && Level.Active.LevelPlayTime > 0);
-		return Level.Active;
+		return TestHost.NextLevel(null);
 	}
 
 	static WinningConditionTouch HeldTouch(Level level, float moverX)
@@ -183,24 +169,24 @@ public class ComponentTests
 		// One shot: a tap while apart loses.
 		Level level = RunOf("Touch");
 		HeldTouch(level, 4);
-		Tap();
+		TestHost.Tap();
 		Assert.False(level.Playing);
 		Assert.False(Outcome());
 
 		// Not one shot: a tap while apart is ignored, one while touching wins.
-		level = NextLevel(level);
+		level = TestHost.NextLevel(level);
 		WinningConditionTouch touch = HeldTouch(level, 4);
 		touch.oneShot = false;
-		Tap();
+		TestHost.Tap();
 		Assert.True(level.Playing);
 		touch.sensor1.transform.localPosition = Vector3.zero;
-		Tap();
+		TestHost.Tap();
 		Assert.True(Outcome());
 
 		// Inverted: apart counts as the condition met.
-		level = NextLevel(level);
+		level = TestHost.NextLevel(level);
 		HeldTouch(level, 4).invertCondition = true;
-		Tap();
+		TestHost.Tap();
 		Assert.True(Outcome());
 	}
 
@@ -214,7 +200,7 @@ public class ComponentTests
 		Assert.Equal(LevelExitTrigger.Action.None, rocket.action);
 		Assert.True(Outcome());
 
-		level = NextLevel(level);
+		level = TestHost.NextLevel(level);
 		rocket = level.GetComponentInChildren<LevelExitTrigger>();
 		rocket.action = LevelExitTrigger.Action.Loose;
 		Engine.Run(1);
@@ -236,9 +222,9 @@ public class ComponentTests
 		float bla = eyes.blaNoise.volume;
 		Assert.InRange(bla, 0.25f, 0.5f);
 		Assert.Equal(Mathf.Max(1 - 2 * bla, 0), eyes.whiteNoise.volume, 0.001f);
-		Tap();
-		Tap();
-		Tap();
+		TestHost.Tap();
+		TestHost.Tap();
+		TestHost.Tap();
 		Assert.Equal(("eyes-open", 0f), (sprite.sprite.name, eyes.whiteNoise.volume));
 		Assert.True(eyes.blaNoise.volume > 0.95f);
 

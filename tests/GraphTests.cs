@@ -24,18 +24,10 @@ public class GraphTests
 		return level;
 	}
 
-	static void Tap()
-	{
-		Engine.Step(() => Game.Instance.OnActionSurfacePointerDown());
-		Engine.Step(() => Game.Instance.OnActionSurfacePointerUp());
-	}
-
 	static AudioSource Sounding(string clip)
 	{
 		return Engine.Objects.Select(go => go.GetComponent<AudioSource>()).FirstOrDefault(s => s != null && s.isPlaying && s.clip != null && s.clip.name == clip);
 	}
-
-	static bool WinFailShown(bool won) { return Engine.Objects.Any(go => go.activeInHierarchy && go.name.StartsWith(won ? "Win" : "Fail")); }
 
 	static void NoErrors() { Assert.DoesNotContain(Engine.LogLines, l => l.StartsWith("Exception") || l.StartsWith("Error")); }
 
@@ -54,7 +46,7 @@ public class GraphTests
 
 		// Tap while the swinging spit is over the sausage, or well beside it.
 		TestHost.RunUntil(() => Math.Abs(Pos("SpitCollider").x - Pos("SausageCollider").x) is float dx && (hit ? dx < 0.3f : dx > 2), 3);
-		Tap();
+		TestHost.Tap();
 		Assert.False(TestHost.Find("PosY01").GetComponent<Animator>().enabled);
 		Assert.False(TestHost.Find("PosY02").GetComponent<Animator>().enabled);
 		Assert.Equal("Drop", TestHost.Find("PosX").GetComponent<Animator>().currentState);
@@ -69,7 +61,7 @@ public class GraphTests
 		Assert.NotNull(Sounding(hit ? "Spike" : "Airball"));
 		if (hit)
 			Assert.Equal(new Vector3(Pos("SpitCollider").x, Pos("Sausage").y, 0), Pos("HitAnimation"));
-		TestHost.RunUntil(() => WinFailShown(hit), 3);
+		TestHost.RunUntil(() => TestHost.Shown(hit ? "Win" : "Fail"), 3);
 		NoErrors();
 	}
 
@@ -79,7 +71,7 @@ public class GraphTests
 		Level level = PlayLevel("Tube");
 		AudioSource flow = Sounding("FlowSound");
 		Assert.NotNull(flow);
-		Tap();
+		TestHost.Tap();
 		Assert.False(level.GetComponent<uScript_GameLevelEvents>().isTouchHandlingActive);
 		Assert.True(flow.volume < 1);
 		Engine.Run(0.6f);
@@ -91,7 +83,7 @@ public class GraphTests
 		Assert.NotNull(Sounding("ArriveSound"));
 
 		// Nothing in the graph ends the level: the timer does.
-		TestHost.RunUntil(() => WinFailShown(false), 6);
+		TestHost.RunUntil(() => TestHost.Shown("Fail"), 6);
 		NoErrors();
 	}
 
@@ -144,12 +136,12 @@ public class GraphTests
 
 		// The game tells the level it is paused: neither a tap nor the center button reach the graph.
 		TestHost.Click("Pause");
-		Tap();
+		TestHost.Tap();
 		Engine.Step(() => Input.PressKey(KeyCode.JoystickButton0));
 		Assert.Equal(0, touches);
 		TestHost.Click("Resume");
 		TestHost.RunUntil(() => !Game.Instance.Pause, 5);
-		Tap();
+		TestHost.Tap();
 		Assert.Equal(1, touches);
 
 		TestHost.RunUntil(() => !level.Playing, 2);
@@ -276,10 +268,10 @@ public class GraphTests
 		level.gameObject.AddComponent<GameEvents_Component>().ExposedVariables.On_Touch_Down += (o, e) => touches++;
 		Engine.Step();
 		new uScriptAct_GameBlockTouchEvents().In(0.3f);
-		Tap();
+		TestHost.Tap();
 		Assert.Equal(0, touches);
 		Engine.Run(0.3f);
-		Tap();
+		TestHost.Tap();
 		Assert.Equal(1, touches);
 
 		new uScriptAct_ToDoTextSetter().In("Stack them!");
@@ -319,7 +311,7 @@ public class GraphTests
 		loose.In();
 		gate.In();
 		Assert.True(win.OnWin && !loose.OnLoose && gate.NotPlaying);
-		TestHost.RunUntil(() => WinFailShown(true), 3);
+		TestHost.RunUntil(() => TestHost.Shown("Win"), 3);
 	}
 
 	[Fact]

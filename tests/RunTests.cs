@@ -18,19 +18,7 @@ public class RunTests
 		TestHost.Boot(data);
 		TestHost.RunUntil(() => GameStart.Instance != null);
 		TestHost.Click("Play");
-		return NextLevel(null);
-	}
-
-	static Level NextLevel(Level previous)
-	{
-		TestHost.RunUntil(() => Level.Active != null && Level.Active != previous && Level.Active.LevelPlayTime > 0);
-		return Level.Active;
-	}
-
-	static void Tap()
-	{
-		Engine.Step(() => Game.OnActionSurfacePointerDown());
-		Engine.Step(() => Game.OnActionSurfacePointerUp());
+		return TestHost.NextLevel(null);
 	}
 
 	static void Swipe(float fromX, float toX)
@@ -45,7 +33,7 @@ public class RunTests
 		{
 			level.HandleWinningCondition(false);
 			if (i < 2)
-				level = NextLevel(level);
+				level = TestHost.NextLevel(level);
 		}
 		TestHost.RunUntil(() => Game.rewardedVideo.activeSelf || Game.gameOverScreen.activeSelf);
 	}
@@ -69,13 +57,13 @@ public class RunTests
 
 		Assert.True(Game.timerProgress.transform.localScale.x < 1);
 		Assert.NotEqual(start, Game.timerProgress.color);
-		Tap();
+		TestHost.Tap();
 
 		Assert.False(level.Playing);
 		TestHost.RunUntil(() => Game.winFailMenu.win.Any(w => w.activeSelf));
 		Assert.Contains(Game.winFailMenu.uiText.text, WinPhrases);
 		Assert.Contains("[Audio] play win", Engine.LogLines);
-		Level next = NextLevel(level);
+		Level next = TestHost.NextLevel(level);
 		Assert.Equal("2", Game.levelCaption.levelTextStandalone.text);
 		Assert.True(Game.healthPanel.hearts.transform.GetChild(2).gameObject.activeSelf);
 	}
@@ -92,7 +80,7 @@ public class RunTests
 		Assert.Contains(Game.winFailMenu.uiText.text, LoosePhrases);
 		GameObject third = Game.healthPanel.hearts.transform.GetChild(2).gameObject;
 		TestHost.RunUntil(() => !third.activeSelf, 10);
-		NextLevel(level);
+		TestHost.NextLevel(level);
 		Assert.Equal("2", Game.levelCaption.levelTextStandalone.text);
 		Assert.False(Game.darkenLayer.gameObject.activeSelf);
 	}
@@ -104,9 +92,9 @@ public class RunTests
 		Assert.Equal("BEST:  2", Game.levelCaption.bestLevelText.text);
 
 		level.HandleWinningCondition(true);
-		level = NextLevel(level);
+		level = TestHost.NextLevel(level);
 		level.HandleWinningCondition(true);
-		NextLevel(level);
+		TestHost.NextLevel(level);
 
 		Assert.Equal("3", Game.levelCaption.levelTextWithBest.text);
 		Assert.Equal("NEW BEST: ", Game.levelCaption.bestLevelText.text);
@@ -151,7 +139,7 @@ public class RunTests
 		string data = DataWithBest(1);
 		Level level = StartRun(data);
 		level.HandleWinningCondition(true);
-		level = NextLevel(level);
+		level = TestHost.NextLevel(level);
 		LooseAllHearts(level);
 		TestHost.Click("NoThanks");
 		TestHost.RunUntil(() => Game.gameOverScreen.activeSelf);
@@ -163,7 +151,7 @@ public class RunTests
 		Assert.Equal(4, CloudVariables.HighScoreSubmitted);
 
 		TestHost.Click("Restart");
-		NextLevel(null);
+		TestHost.NextLevel(null);
 		Assert.Equal(1, Game.GameContext.Score);
 
 		TestHost.Boot(data);
@@ -248,7 +236,7 @@ public class RunTests
 		Assert.True(Game.healthPanel.hearts.transform.GetChild(0).gameObject.activeSelf);
 
 		TestHost.Click("Continue");
-		Level next = NextLevel(Level.Active);
+		Level next = TestHost.NextLevel(Level.Active);
 		Assert.Equal(4, Game.GameContext.Score);
 		Assert.True(next.Playing);
 	}

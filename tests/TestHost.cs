@@ -80,4 +80,21 @@ public static class TestHost
 	}
 
 	public static GameObject Find(string name) { return Engine.Objects.FirstOrDefault(go => go.name == name); }
+
+	/// <summary>True while an active object's name starts with the given name (e.g. the Win or Fail menus).</summary>
+	public static bool Shown(string name) { return Engine.Objects.Any(go => go.activeInHierarchy && go.name.StartsWith(name)); }
+
+	/// <summary>A tap on the action surface: pointer down, then up in the next frame.</summary>
+	public static void Tap()
+	{
+		Engine.Step(() => Game.Instance.OnActionSurfacePointerDown());
+		Engine.Step(() => Game.Instance.OnActionSurfacePointerUp());
+	}
+
+	/// <summary>Runs until a level other than the previous one plays.</summary>
+	public static Level NextLevel(Level previous)
+	{
+		RunUntil(() => Level.Active != null && Level.Active != previous && Level.Active.LevelPlayTime > 0);
+		return Level.Active;
+	}
 }
