@@ -8,14 +8,14 @@ public class BackgroundManager : MonoBehaviour {
 
     public SVGAsset getRandomBackground() {
 
-        if (images != null)
+        if (images != null && images.Length > 0)
             return images[Random.Range(0, images.Length)];
         return null;
     }
 
     public SVGAsset getNextBackground()
     {
-        if (images != null)
+        if (images != null && images.Length > 0)
         {
             // Cycles through the images in order and wraps to the first after the last one.
             SVGAsset item = images[mLastIndex];

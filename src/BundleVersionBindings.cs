@@ -77,8 +77,10 @@ public class BundleVersionBindings
 	public static bool IsDeviceTV
 	{
 		get {
-			// This value is never loaded here; it is set only once another property has caused
-			// GetVersionInfo to run, and is false before that.
+			if (m_bundleVersion == null) {
+				GetVersionInfo();
+			}
+
 			return m_deviceIsTV;
 		}
 	}

@@ -43,8 +43,8 @@ public class CommonFunction  {
 	}
 
 	/// <summary>
-	/// Gives the longest clip whose name equals stateName, or 0 if none match. For animators in
-	/// Normal update mode the result is multiplied by Time.timeScale.
+	/// Gives the longest clip whose name equals stateName, or 0 if none match, in the animator's
+	/// own time: scaled for Normal update mode, as a WaitForSeconds counts it.
 	/// </summary>
 	public static float getAnimationLength( AnimationProperties animationProperty ) {
 		float lenth = 0.0f;
@@ -59,7 +59,7 @@ public class CommonFunction  {
 		}
 
 		if (animationProperty.animator.updateMode == AnimatorUpdateMode.Normal)
-			return lenth * Time.timeScale;
+			return lenth;
 		else
 			return lenth;
 	}

@@ -549,6 +549,7 @@ public class Game : MonoBehaviour {
 		// still stops when the shared mMusicFading flag is cleared, and it only runs while that
 		// flag is set.
 		float mMusicFadingPos = 0.0f;
+		float startVolume = audioSource.volume;
 
 		while (mMusicFading) {
 			yield return null;
@@ -565,9 +566,7 @@ public class Game : MonoBehaviour {
 				}
 			}
 
-			// The computed ratio is multiplied into the source's current volume every frame, so
-			// the fade compounds and drops faster than a straight line toward zero.
-			volume *= audioSource.volume;
+			volume *= startVolume;
 
 			if (volume <= 0.0f) {
 				mMusicFading = false;
@@ -577,6 +576,9 @@ public class Game : MonoBehaviour {
 
 			audioSource.volume = volume;
 		}
+
+		// The faded source gets its volume back, so its next Play is heard again.
+		audioSource.volume = startVolume;
 	}
 
 	public void ShowResumeGameScreen(bool show) {
@@ -810,6 +812,8 @@ public class Game : MonoBehaviour {
 
 	private IEnumerator FadeOutMusicRoutine()
 	{
+		float startVolume = gameMusicSource.volume;
+
 		while (mMusicFading)
 		{
 			yield return null;
@@ -831,7 +835,7 @@ public class Game : MonoBehaviour {
 				}
 			}
 
-			volume *= gameMusicSource.volume;
+			volume *= startVolume;
 
 			if (volume <= 0.0f)
 			{

@@ -88,7 +88,7 @@ public class GameLevels : MonoBehaviour
                     if (levels[j] == null) {
                         break;
                     }
-                    if(levels[j].levelName == l.levelName && levels[j].difficulty == difficulty && !l.isBossLevel)
+                    if(levels[j].levelName == l.levelName && levels[j].difficulty == difficulty && !levels[j].isBossLevel)
                     {
                     }
                     else

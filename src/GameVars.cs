@@ -182,7 +182,7 @@ public class GameVars
 
                         Hashtable ht = LoadFromBuffer(buffer, ref offset, out hashStr, out binData);
                         if (ht != null)
-                            newData.Add(new VarBlock() { data = ht, hash = hashStr, bytes = buffer });
+                            newData.Add(new VarBlock() { data = ht, hash = hashStr, bytes = binData });
                     }
                 }
             }

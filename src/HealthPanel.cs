@@ -43,7 +43,8 @@ public class HealthPanel : MonoBehaviour
 			Game.Instance.winFailMenu.Pause();
 			yield return Game.Instance.ShowDarkenLayerCoroutine(darkenLayerTint, Game.Instance.darkenLayerBlendTime, Game.Instance.darkenLayerBlendIntensity);
 
-			// In other swipe states only the pause and resume happen, without any heart animation.
+			// In other swipe states only the pause, the darkening and the resume happen, without any
+			// heart animation.
 			if(Game.Instance.swipeState == Game.SwipeState.SWIPEPOSSIBLE || Game.Instance.swipeState == Game.SwipeState.DISABLED)
 			{
 				// numLifes must be a valid child index of hearts, or GetChild throws.
@@ -87,11 +88,11 @@ public class HealthPanel : MonoBehaviour
 
 				hearts.GetComponent<GridLayoutGroup>().enabled = true;
 				child.gameObject.SetActive(false);
+			}
 
-				if(!dontDisableDarkenLayer)
-				{
-					yield return Game.Instance.HideDarkenLayerCoroutine(Game.Instance.darkenLayerBlendTime);
-				}
+			if(!dontDisableDarkenLayer)
+			{
+				yield return Game.Instance.HideDarkenLayerCoroutine(Game.Instance.darkenLayerBlendTime);
 			}
 
 			Game.Instance.winFailMenu.Resume();

@@ -56,6 +56,8 @@ public class WinFailMenu: MonoBehaviour
 
 	public void Hide()
 	{
+		// A speech bubble still waiting to pop up stays hidden.
+		StopAllCoroutines();
 		deaktivateAll();
 	}
 

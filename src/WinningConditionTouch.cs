@@ -44,5 +44,10 @@ public class WinningConditionTouch : MonoBehaviour
 					mLevel.HandleWinningCondition(result);
 			}
 		}
+		// Without a click the condition wins as soon as it is met.
+		else if(result)
+		{
+			mLevel.HandleWinningCondition(result);
+		}
     }
 }

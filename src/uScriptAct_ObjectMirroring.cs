@@ -46,7 +46,7 @@ public class uScriptAct_ObjectMirroring : uScriptLogic
 		secondRigid.angularVelocity = firstRigid.angularVelocity;
         secondRigid.angularDrag = firstRigid.angularDrag;
 		
-		if(! swapped)
+		if(! swapped || actualFirst.transform.position.y > 0)
 		{
 			// The mirror sits below when the main object is above y = 0, and above otherwise,
 			// always 2 * upperBorder away.
@@ -65,7 +65,7 @@ public class uScriptAct_ObjectMirroring : uScriptLogic
 		}
 		else
 		{
-			// Right after a swap, the mirror is placed above the new main object.
+			// Right after a swap to a main object at or below y = 0, the mirror is placed above it.
 			actualSecond.transform.rotation = actualFirst.transform.rotation;
             actualSecond.transform.position = actualFirst.transform.position + new Vector3(0, upperBorder * 2, 0);
 			swapped = false;

@@ -11,6 +11,14 @@ public class uScriptAct_ReplaceSVGClampedIndex : uScriptLogic
     public void In(SVGImporter.SVGRenderer renderer, float index, SVGImporter.SVGFrameAnimator svgs,
         out float clamped, out float relIndex)
     {
+        // Without a frame animator the outputs are those of one with no frames.
+        if (svgs == null)
+        {
+            clamped = 0;
+            relIndex = 0;
+            return;
+        }
+
         // Clamps the index to 0..frames-1. With no frames, the upper clamp gives -1 and the lower
         // clamp raises it back to 0.
         if (index >= svgs.frames.Length)
@@ -24,7 +32,7 @@ public class uScriptAct_ReplaceSVGClampedIndex : uScriptLogic
 
         clamped = index;
 
-        if(svgs.frames.Length == 0)
+        if(svgs.frames.Length <= 1)
         {
             relIndex = 0;
         }

@@ -11,6 +11,14 @@ public class uScriptAct_ReplaceSpriteClampedIndex : uScriptLogic
     public void In(SpriteRenderer renderer, float index, SpriteList sprites,
         out float clamped, out float relIndex)
     {
+        // Without a sprite list the outputs are those of an empty list.
+        if (sprites == null)
+        {
+            clamped = 0;
+            relIndex = 0;
+            return;
+        }
+
         // Clamps the index to 0..Count-1. With no sprites, the upper clamp gives -1 and the lower
         // clamp raises it back to 0.
         if (index >= sprites.sprites.Count)
@@ -24,7 +32,7 @@ public class uScriptAct_ReplaceSpriteClampedIndex : uScriptLogic
 
         clamped = index;
 
-        if (sprites.sprites.Count == 0)
+        if (sprites.sprites.Count <= 1)
         {
             relIndex = 0;
         }

@@ -7,10 +7,11 @@ public class uScriptAct_RndPosition : uScriptLogic
 
     public void In([FriendlyName("PossiblePositions")][RequiresLink]GameObject[] positions, [RequiresLink] [FriendlyName("Target Object")] GameObject targetObjectRead, [RequiresLink] [FriendlyName("Target Object")] out GameObject targetObjectWrite, [FriendlyName("Number")] out int number)
     {
-        // number is 1-based. It is -1 when no array is given, and 1..Length otherwise.
+        // number is 1-based. It is -1 when no or an empty array is given, and 1..Length
+        // otherwise.
         number = -1;
 
-        if (positions != null)
+        if (positions != null && positions.Length > 0)
         {
             // The integer Range excludes its upper bound, so index stays inside the array.
             int index = Random.Range(0, positions.Length);

@@ -61,7 +61,7 @@ public class uScriptAct_SetRandomPositionX : uScriptLogic
 
             // The collider's width replaces Size. Without a BoxCollider2D, Size is kept. The
             // collider size is in local units, so object scale is not applied.
-            if (useCollider)
+            if (useCollider && target != null)
             {
                 BoxCollider2D collider = target.GetComponent<BoxCollider2D>();
                 if(collider != null)

@@ -41,6 +41,11 @@ public class uScriptAct_SoundPlayRandom : uScriptLogic
             }
         }
 
+        if (playableSounds.Count == 0)
+        {
+            return;
+        }
+
         // Picks uniformly among playable sounds, since the integer Range excludes Count. ID is
         // whatever Play returns.
         ID = playableSounds[UnityEngine.Random.Range(0, playableSounds.Count)].Play();

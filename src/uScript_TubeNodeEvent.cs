@@ -23,7 +23,7 @@ public class uScript_TubeNodeEvent : uScriptEvent
 		// Every call uses the event name lastNode; gameObject becomes the args' Sender, which is
 		// separate from the sender parameter.
 		TubeNodeEventBoolArgs uScript_event = new TubeNodeEventBoolArgs( "lastNode", gameObject );
-		OnCustomEvent( sender, uScript_event );
+		if (OnCustomEvent != null) OnCustomEvent( sender, uScript_event );
 	}
 	/// <summary>
 	/// Listeners receive the typed args, so they can read Sender and EventName directly.

@@ -188,6 +188,11 @@ public class ComponentTests
 		HeldTouch(level, 4).invertCondition = true;
 		TestHost.Tap();
 		Assert.True(Outcome());
+
+		// Without a click: the sensors touching win with no tap.
+		level = TestHost.NextLevel(level);
+		HeldTouch(level, 0).needsClick = false;
+		Assert.True(Outcome());
 	}
 
 	[Fact]
@@ -381,6 +386,18 @@ public class ComponentTests
 	}
 
 	// ---- screen input ----
+
+	[Fact]
+	public void AnAnimationsActionComesAsItEndsAtAFasterTimeScale()
+	{
+		TestHost.Fresh();
+		GameObject parent = Obj("Parent");
+		AnimationProperties slide = AnimProps(Obj("Slide", parent.transform), "Slide", 1);
+		bool done = false;
+		Time.timeScale = 2;
+		parent.AddComponent<SpriteList>().StartCoroutine(CommonFunction.PlayAnimationsAndTriggerAction(parent, new List<AnimationProperties> { slide }, () => done = true, false));
+		TestHost.RunUntil(() => done, 0.6f);
+	}
 
 	[Fact]
 	public void BackgroundsComeInOrderWrapRestartAndAtRandom()

@@ -181,6 +181,8 @@ public class GraphTests
 		new uScriptAct_SoundPlayRandom().In(new[] { plain, a.gameObject }, out id);
 		Assert.True(SoundManager.Instance.IsSoundPlaying(id));
 		Assert.NotNull(Sounding("A"));
+		new uScriptAct_SoundPlayRandom().In(new[] { plain }, out id);
+		Assert.Equal(-1, id);
 
 		AudioSource source = new GameObject("Source").AddComponent<AudioSource>();
 		source.clip = Scenes.Clip("C", 1);
@@ -405,6 +407,8 @@ public class GraphTests
 		Assert.True(renderer.sprite.name == "s1" && clamped == 1.5f && rel == 0.5f);
 		clampedSprite.In(renderer, -2, list, out clamped, out rel);
 		Assert.True(renderer.sprite.name == "s0" && clamped == 0 && rel == 0);
+		clampedSprite.In(renderer, 2, null, out clamped, out rel);
+		Assert.True(renderer.sprite.name == "s0" && clamped == 0 && rel == 0);
 
 		uScriptAct_ReplaceSpriteNormalizedRange range = new uScriptAct_ReplaceSpriteNormalizedRange();
 		range.In(renderer, 0.5f, list);
@@ -417,6 +421,8 @@ public class GraphTests
 		frames.frames = new[] { Scenes.Svg("f0"), Scenes.Svg("f1"), Scenes.Svg("f2") };
 		new uScriptAct_ReplaceSVGClampedIndex().In(svg, 5, frames, out clamped, out rel);
 		Assert.True(svg.vectorGraphics.name == "f2" && clamped == 2 && rel == 1);
+		new uScriptAct_ReplaceSVGClampedIndex().In(svg, 1, null, out clamped, out rel);
+		Assert.True(svg.vectorGraphics.name == "f2" && clamped == 0 && rel == 0);
 	}
 
 	[Fact]

@@ -201,6 +201,8 @@ public class RunTests
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(AudioListener.pause);
 		Assert.True(level.Playing && level.LevelPlayTime > playTime);
+		TestHost.RunUntil(() => Game.criticalTimeAudioSource.isPlaying, 5);
+		Assert.Equal(Game.criticalTimeSoundVolume, Game.criticalTimeAudioSource.volume);
 
 		Engine.SetApplicationPause(true);
 		Assert.True(Game.pauseScreen.activeSelf);
