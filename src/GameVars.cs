@@ -63,7 +63,7 @@ public class GameVars
 
         char[] chars = System.Text.UTF8Encoding.UTF8.GetChars(msZipBuffer, 0, len);
 
-        Hashtable ht = MicroJSON.jsonDecode(chars) as Hashtable;
+        Hashtable ht = MiniJSON.jsonDecode(chars) as Hashtable;
         if (ht == null)
             return null;
 

@@ -5,21 +5,21 @@ public static class MiniJsonExtensions
 {
 	public static string toJson( this Hashtable obj )
 	{
-		return MicroJSON.jsonEncode(obj);
+		return MiniJSON.jsonEncode(obj);
 	}
 	public static string toJson(this Dictionary<string,string> obj)
 	{
-		return MicroJSON.jsonEncode(obj);
+		return MiniJSON.jsonEncode(obj);
 	}
 	public static ArrayList arrayListFromJson( this string json )
 	{
 		// The "as" cast yields null when the JSON root is not an array, as well as when decoding
 		// fails.
-		return MicroJSON.jsonDecode(json) as ArrayList;
+		return MiniJSON.jsonDecode(json) as ArrayList;
 	}
 	public static Hashtable hashtableFromJson(this string json)
 	{
 		// Yields null when the root is not an object.
-		return MicroJSON.jsonDecode(json) as Hashtable;
+		return MiniJSON.jsonDecode(json) as Hashtable;
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for MicroJSON: JSON text to and from Hashtable / ArrayList / double / string / bool / null, handed on to System.Text.Json.
+// Stand-in for MiniJSON: JSON text to and from Hashtable / ArrayList / double / string / bool / null, handed on to System.Text.Json.
 using System;
 using System.Collections;
 using System.Globalization;
@@ -7,7 +7,7 @@ using System.Text;
 using System.Text.Encodings.Web;
 using System.Text.Json;
 
-public static class MicroJSON {
+public static class MiniJSON {
 	/// <summary>Objects become Hashtable, arrays ArrayList, numbers double; invalid JSON gives null.</summary>
 	public static object jsonDecode(string json) {
 		if (json == null) {
