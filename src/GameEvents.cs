@@ -63,17 +63,17 @@ public class GameEvents : uScriptLogic
 			this.owner_Connection_1 = parentGameObject;
 			if(null != this.owner_Connection_1)
 			{
-				uScript_GameLevelEvents instance20 = this.owner_Connection_1.GetComponent<uScript_GameLevelEvents>();
-				if (null == instance20)
+				uScript_GameLevelEvents component = this.owner_Connection_1.GetComponent<uScript_GameLevelEvents>();
+				if (null == component)
 				{
-					instance20 = this.owner_Connection_1.AddComponent<uScript_GameLevelEvents>();
+					component = this.owner_Connection_1.AddComponent<uScript_GameLevelEvents>();
 				}
-				if (null != instance20)
+				if (null != component)
 				{
-					instance20.TouchDown += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_TouchDown_3);
-					instance20.TimeOver += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_TimeOver_3);
-					instance20.Tick += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_Tick_3);
-					instance20.LevelStart += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_LevelStart_3);
+					component.TouchDown += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_TouchDown_3);
+					component.TimeOver += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_TimeOver_3);
+					component.Tick += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_Tick_3);
+					component.LevelStart += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_LevelStart_3);
 				}
 			}
 		}
@@ -86,17 +86,17 @@ public class GameEvents : uScriptLogic
 		// subscribes again.
 		if (m_RegisteredForEvents == false && null != this.owner_Connection_1)
 		{
-			uScript_GameLevelEvents instance20 = this.owner_Connection_1.GetComponent<uScript_GameLevelEvents>();
-			if (null == instance20)
+			uScript_GameLevelEvents component = this.owner_Connection_1.GetComponent<uScript_GameLevelEvents>();
+			if (null == component)
 			{
-				instance20 = this.owner_Connection_1.AddComponent<uScript_GameLevelEvents>();
+				component = this.owner_Connection_1.AddComponent<uScript_GameLevelEvents>();
 			}
-			if (null != instance20)
+			if (null != component)
 			{
-				instance20.TouchDown += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_TouchDown_3);
-				instance20.TimeOver += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_TimeOver_3);
-				instance20.Tick += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_Tick_3);
-				instance20.LevelStart += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_LevelStart_3);
+				component.TouchDown += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_TouchDown_3);
+				component.TimeOver += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_TimeOver_3);
+				component.Tick += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_Tick_3);
+				component.LevelStart += new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_LevelStart_3);
 			}
 		}
 	}
@@ -111,13 +111,13 @@ public class GameEvents : uScriptLogic
 	{
 		if (null != this.owner_Connection_1)
 		{
-			uScript_GameLevelEvents instance20 = this.owner_Connection_1.GetComponent<uScript_GameLevelEvents>();
-			if (null != instance20)
+			uScript_GameLevelEvents component = this.owner_Connection_1.GetComponent<uScript_GameLevelEvents>();
+			if (null != component)
 			{
-				instance20.TouchDown -= new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_TouchDown_3);
-				instance20.TimeOver -= new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_TimeOver_3);
-				instance20.Tick -= new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_Tick_3);
-				instance20.LevelStart -= new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_LevelStart_3);
+				component.TouchDown -= new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_TouchDown_3);
+				component.TimeOver -= new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_TimeOver_3);
+				component.Tick -= new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_Tick_3);
+				component.LevelStart -= new uScript_GameLevelEvents.uScriptEventHandler(this.Instance_LevelStart_3);
 			}
 		}
 	}

@@ -42,15 +42,14 @@ public partial class Level049 : uScriptLogic {
             {
                // Node inputs are copied from the graph locals on every call. Whatever the locals
                // hold at this moment is what gets compared, and earlier values are not kept.
-               logic_uScriptAct_EqualsString_Variable_123 = (System.String)local_121_System_String;
+               logic_uScriptAct_EqualsString_Variable_123 = local_121_System_String;
             }
             {
-               logic_uScriptAct_EqualsString_String_123 = (System.String)local_124_System_String;
+               logic_uScriptAct_EqualsString_String_123 = local_124_System_String;
             }
             logic_uScriptAct_EqualsString_uScriptAct_EqualsString_123.In(logic_uScriptAct_EqualsString_Variable_123, logic_uScriptAct_EqualsString_String_123);
-            bool test = logic_uScriptAct_EqualsString_uScriptAct_EqualsString_123.Out;
             // On a mismatch the chain simply ends, and no other output is followed from this node.
-            if ( test == true )
+            if (logic_uScriptAct_EqualsString_uScriptAct_EqualsString_123.Out)
             {
                Relay_In_116();
             }
@@ -76,7 +75,7 @@ public partial class Level049 : uScriptLogic {
             {
                // Only the id is refreshed from a local here. Duration is not assigned in this
                // relay, so the fade uses whatever value that field already holds.
-               logic_uScriptAct_FadeOutSound_id_125 = (int)local_117_System_Int32;
+               logic_uScriptAct_FadeOutSound_id_125 = local_117_System_Int32;
             }
             logic_uScriptAct_FadeOutSound_uScriptAct_FadeOutSound_125.In(logic_uScriptAct_FadeOutSound_id_125, logic_uScriptAct_FadeOutSound_Duration_125);
          }
@@ -101,7 +100,7 @@ public partial class Level049 : uScriptLogic {
       }
       // The event name must be stored before Relay_In_130 runs, because that relay reads local_127
       // as the value to compare.
-      local_127_System_String = (System.String) event_UnityEngine_GameObject_EventName_129;
+      local_127_System_String = event_UnityEngine_GameObject_EventName_129;
       Relay_In_130();
    }
    
@@ -118,14 +117,13 @@ public partial class Level049 : uScriptLogic {
          }
          {
             {
-               logic_uScriptAct_EqualsString_Variable_130 = (System.String)local_127_System_String;
+               logic_uScriptAct_EqualsString_Variable_130 = local_127_System_String;
             }
             {
-               logic_uScriptAct_EqualsString_String_130 = (System.String)local_126_System_String;
+               logic_uScriptAct_EqualsString_String_130 = local_126_System_String;
             }
             logic_uScriptAct_EqualsString_uScriptAct_EqualsString_130.In(logic_uScriptAct_EqualsString_Variable_130, logic_uScriptAct_EqualsString_String_130);
-            bool test = logic_uScriptAct_EqualsString_uScriptAct_EqualsString_130.Out;
-            if ( test == true )
+            if (logic_uScriptAct_EqualsString_uScriptAct_EqualsString_130.Out)
             {
                Relay_In_132();
             }
@@ -157,7 +155,7 @@ public partial class Level049 : uScriptLogic {
             {
                // The sound object is read from local_131 on each call, so a reassigned local takes
                // effect on the next play.
-               logic_uScriptAct_SoundPlaySound_sound_132 = (UnityEngine.GameObject)local_131_UnityEngine_GameObject;
+               logic_uScriptAct_SoundPlaySound_sound_132 = local_131_UnityEngine_GameObject;
             }
             logic_uScriptAct_SoundPlaySound_uScriptAct_SoundPlaySound_132.In(logic_uScriptAct_SoundPlaySound_sound_132);
          }

@@ -691,7 +691,7 @@ public partial class Level049 : uScriptLogic {
                local_119_UnityEngine_GameObject_previous = local_119_UnityEngine_GameObject;
             }
             {
-               logic_uScriptAct_SoundPlaySoundId_sound_116 = (UnityEngine.GameObject)local_119_UnityEngine_GameObject;
+               logic_uScriptAct_SoundPlaySoundId_sound_116 = local_119_UnityEngine_GameObject;
             }
             logic_uScriptAct_SoundPlaySoundId_uScriptAct_SoundPlaySoundId_116.In(logic_uScriptAct_SoundPlaySoundId_sound_116, out logic_uScriptAct_SoundPlaySoundId_id_116);
             // The node outputs -1 when nothing played, and that value is stored too.

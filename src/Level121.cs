@@ -1058,17 +1058,17 @@ public class Level121 : uScriptLogic
             if (CheckDebugBreak("75ad9054-8002-4291-8838-b8eb96ecb0a9", "Random_Position_X", Relay_In_9))
                return;
 
-            int s_Count_17_setter = (int) 0;
+            int index = 0;
             // The target array is reused across calls. It grows to one slot on first use, and slot
             // 0 is overwritten with the Sausage each time, so this code never puts more than one
             // entry in it.
             if (local_10_UnityEngine_GameObject_previous != local_10_UnityEngine_GameObject || !m_RegisteredForEvents)
             { local_10_UnityEngine_GameObject_previous = local_10_UnityEngine_GameObject; }
-            if (logic_uScriptAct_SetRandomPositionX_Target_9.Length <= s_Count_17_setter)
+            if (logic_uScriptAct_SetRandomPositionX_Target_9.Length <= index)
             {
-               Array.Resize (ref logic_uScriptAct_SetRandomPositionX_Target_9, s_Count_17_setter + 1);
+               Array.Resize (ref logic_uScriptAct_SetRandomPositionX_Target_9, index + 1);
             }
-            logic_uScriptAct_SetRandomPositionX_Target_9[s_Count_17_setter++] = local_10_UnityEngine_GameObject;
+            logic_uScriptAct_SetRandomPositionX_Target_9[index++] = local_10_UnityEngine_GameObject;
             if (local_11_UnityEngine_GameObject_previous != local_11_UnityEngine_GameObject || !m_RegisteredForEvents)
             { local_11_UnityEngine_GameObject_previous = local_11_UnityEngine_GameObject; }
             logic_uScriptAct_SetRandomPositionX_LeftBorder_9 = local_11_UnityEngine_GameObject;

@@ -1,7 +1,6 @@
 using UnityEngine;
 
-// Level124's graph: the first commit keeps only its component, and nothing tells what the
-// graph's nodes were, so this holds only the calls the component makes.
+// Level124's graph: it holds only the calls its component makes.
 //CLASSDEF
 [System.Serializable]
 [NodePath("Graphs")]

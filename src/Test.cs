@@ -414,10 +414,10 @@ public class Test : uScriptLogic
 			// The continuation is taken and cleared, and m_Breakpoint is reset, before it runs. A
 			// new break hit during the replay can then store its own continuation instead of
 			// returning straight away.
-			ContinueExecution temp = m_ContinueExecution;
+			ContinueExecution method = m_ContinueExecution;
 			m_ContinueExecution = null;
 			m_Breakpoint = false;
-			temp();
+			method();
 			// A frame that resumes a break skips the editor value push.
 			return;
 		}
