@@ -11,7 +11,7 @@ public class Bootloader : MonoBehaviour {
     public SVGImage timerFrame;
 
     /// <summary>
-    /// Set from outside through AllowActivation; the shown code never resets it.
+    /// Set from outside through AllowActivation; nothing resets it.
     /// </summary>
     static bool msAllowActivation = false;
     public static void AllowActivation() {

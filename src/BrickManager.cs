@@ -251,7 +251,7 @@ public class BrickManager : MonoBehaviour {
                 SVGRenderer svgRenderer = brokeUpBrick.GetComponent<SVGRenderer>();
                 svgRenderer.opaqueMaterial = brickMaterial;
                 svgRenderer.color = ActualBrick.GetComponent<SVGRenderer>().color;
-                Rigidbody2D rb = brokeUpBrick.gameObject.AddComponent<Rigidbody2D>() as Rigidbody2D;
+                Rigidbody2D rb = brokeUpBrick.gameObject.AddComponent<Rigidbody2D>();
                 // Multiplies the project's gravity, so the piece drops quickly.
                 rb.gravityScale = 9.81f;
                 if (showDieAnimation) {
@@ -279,7 +279,7 @@ public class BrickManager : MonoBehaviour {
         } else {
             // On a miss towerHeight keeps its last value, so the zoom frames the tower as it
             // stood.
-            Rigidbody2D rb = ActualBrick.gameObject.AddComponent<Rigidbody2D>() as Rigidbody2D;
+            Rigidbody2D rb = ActualBrick.gameObject.AddComponent<Rigidbody2D>();
             rb.gravityScale = 9.81f;
             LevelEnd();
             BrickEventArgs args = new BrickEventArgs(this.gameObject.name, this.gameObject);

@@ -94,9 +94,9 @@ public class BundleVersionBindings
 			try
 			{
 					bool limitAdTrackingEnabled = false;
-					using (AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+					using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 					{
-							using (AndroidJavaObject currentActivity = up.GetStatic<AndroidJavaObject>("currentActivity"))
+							using (AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
 							{
 									using (AndroidJavaClass client = new AndroidJavaClass("com.google.android.gms.ads.identifier.AdvertisingIdClient"))
 									{

@@ -545,22 +545,21 @@ public class Game : MonoBehaviour {
 	}
 
 	private IEnumerator MusicFadeOut(AudioSource audioSource, float fadingDuration, float fadingDalay = 0) {
-		// This local shadows the field of the same name, so this fade keeps its own position. It
-		// still stops when the shared mMusicFading flag is cleared, and it only runs while that
-		// flag is set.
-		float mMusicFadingPos = 0.0f;
+		// This fade keeps its own position, not the mMusicFadingPos field. It still stops when the
+		// shared mMusicFading flag is cleared, and it only runs while that flag is set.
+		float fadingPos = 0.0f;
 		float startVolume = audioSource.volume;
 
 		while (mMusicFading) {
 			yield return null;
 
-			mMusicFadingPos += Time.unscaledDeltaTime;
+			fadingPos += Time.unscaledDeltaTime;
 
 			float volume = 1.0f;
 
-			if (mMusicFadingPos > fadingDalay) {
-				if (mMusicFadingPos < (fadingDalay + fadingDuration)) {
-					volume = 1.0f - ((mMusicFadingPos - fadingDalay) / fadingDuration);
+			if (fadingPos > fadingDalay) {
+				if (fadingPos < (fadingDalay + fadingDuration)) {
+					volume = 1.0f - ((fadingPos - fadingDalay) / fadingDuration);
 				} else {
 					volume = 0.0f;
 				}
@@ -993,21 +992,21 @@ public class Game : MonoBehaviour {
 			timeFactor = maxTimeScale;
 		}
 
-		int beliebigeZahl;
+		int fasterSteps;
 
 		// Once the first boss cycle has passed, the in-cycle step counts from the level's position
 		// inside the current cycle (levelNum % bossLevelEvery) rather than from level 1, so it
 		// starts over after each boss level. Example with bossLevelEvery 15 and getFasterEvery 5:
 		// level 22 gives (7 - 1) / 5 = 1, and level 15 gives (0 - 1) / 5 = 0.
 		if ((levelNum / bossLevelEvery) >= 1) {
-			beliebigeZahl = ((levelNum % bossLevelEvery) - 1) / getFasterEvery;
+			fasterSteps = ((levelNum % bossLevelEvery) - 1) / getFasterEvery;
 		} else {
-			beliebigeZahl = ((levelNum - 1) / getFasterEvery);
+			fasterSteps = ((levelNum - 1) / getFasterEvery);
 		}
 
 		// This step is added after the maxTimeScale clamp, so the returned time scale can exceed
 		// maxTimeScale. Example: level 12 with defaults gives 1.0 + (11 / 5) * 0.2 = 1.4.
-		timeFactor += (beliebigeZahl % getFasterEvery) * timeScaleStep;
+		timeFactor += (fasterSteps % getFasterEvery) * timeScaleStep;
 		
 
 		timeScale = timeFactor;

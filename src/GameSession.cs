@@ -154,7 +154,7 @@ public class GameSession : GameSessionBase {
         FyberCallback.RequestFail += OnRequestFail;
         FyberCallback.AdStarted += OnAdStarted;
         FyberCallback.AdFinished += OnAdFinished;
-        Settings settings = Fyber.With(ksFyberAppId)
+        Fyber.With(ksFyberAppId)
             .Start();
     }
 

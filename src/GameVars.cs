@@ -132,8 +132,7 @@ public class GameVars
 
         try
         {
-            string persistentPath = Application.persistentDataPath;
-            msFilePath = Path.Combine(persistentPath, userId + ".vars");
+            msFilePath = Path.Combine(Application.persistentDataPath, userId + ".vars");
 
             DoLoad();
         }

@@ -61,7 +61,7 @@ public class Level : MonoBehaviour
 	float levelPlayTime;
 
 	/// <summary>
-	/// Never read or changed by the shown code.
+	/// Never read or changed.
 	/// </summary>
 	float levelInitTime = 0.1f;
     bool isPlaying = true;
@@ -447,10 +447,8 @@ public class Level : MonoBehaviour
 	{
 		get
 		{
-			string key = "Levels";
 			// Looks up "<levelName>_Description" in the "Levels" file, empty when missing.
-			string value = Localize.GetLocalizedStringOrDefault(key, levelName + "_Description", string.Empty);
-			return value;
+			return Localize.GetLocalizedStringOrDefault("Levels", levelName + "_Description", string.Empty);
 		} 
 	}
 

@@ -38,8 +38,8 @@ public static class LocalizationExtension
 	public static bool isCriticalLanguage (SystemLanguage lang)
 	{
 		bool isCrit = false;
-		for (int llp = 0; llp < critLangs.Length && !isCrit; llp++) {
-			if (critLangs[llp]==lang) {
+		for (int i = 0; i < critLangs.Length && !isCrit; i++) {
+			if (critLangs[i]==lang) {
 				isCrit = true;
 			}
 		}

@@ -83,11 +83,11 @@ public class uScriptAct_ObjectMirroring : uScriptLogic
 		actualSecond = temp;   
 		
 		// Both objects need a PolygonCollider2D. Only the main object's collider stays enabled.
-		PolygonCollider2D coll = actualSecond.GetComponent<PolygonCollider2D>();
-		PolygonCollider2D coll1 = actualFirst.GetComponent<PolygonCollider2D>();
+		PolygonCollider2D secondCollider = actualSecond.GetComponent<PolygonCollider2D>();
+		PolygonCollider2D firstCollider = actualFirst.GetComponent<PolygonCollider2D>();
 
-        coll.enabled = false;
-        coll1.enabled = true;
+        secondCollider.enabled = false;
+        firstCollider.enabled = true;
     }
     /// <summary>
     /// These references persist across calls, so one node instance drives one pair of objects.

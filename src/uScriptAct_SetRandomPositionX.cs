@@ -105,8 +105,7 @@ public class uScriptAct_SetRandomPositionX : uScriptLogic
                     newXpos = UnityEngine.Random.Range(MinX + space + usedSize / 2, MaxX - space - usedSize / 2);
                 }
                 // Only X changes. Y and Z keep their current values.
-                Vector3 newPos = new Vector3(newXpos, target.transform.position.y, target.transform.position.z);
-                target.transform.position = newPos;
+                target.transform.position = new Vector3(newXpos, target.transform.position.y, target.transform.position.z);
             }
         }
     }

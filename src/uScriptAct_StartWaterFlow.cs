@@ -2,7 +2,7 @@ using UnityEngine;
 using DG.Tweening;
 
 /// <summary>
-/// uScriptAct_WaterFlow.cs
+/// uScriptAct_StartWaterFlow.cs
 /// </summary>
 
 [FriendlyName("Start Water Flow")]

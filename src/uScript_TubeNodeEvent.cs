@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// uScript_TubeNode.cs
+/// uScript_TubeNodeEvent.cs
 /// </summary>
 [NodePath("Actions/Tube")]
 [FriendlyName("Water Arrives (deprecated)")]
